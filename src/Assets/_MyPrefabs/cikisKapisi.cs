@@ -605,6 +605,14 @@ public class cikisKapisi : MonoBehaviour
 
 	public void onClickMuzikButton ()
 	{
+		audio.PlayOneShot (clickSesi);
+
+		GameObject muzik = GameObject.Find ("oyuniciMuzik(Clone)");
+		if (muzik != null) {
+			Destroy (muzik);
+		} else {
+			GameObject muzikObasi = Instantiate (oyunicimuzikObject, new Vector3 (0, 0, 0), transform.rotation) as GameObject;
+		}
 	}
 
 	public void onClickSoundButton ()
