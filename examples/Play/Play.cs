@@ -82,6 +82,7 @@ static class Play
 		Box (Obj ("salonKapisi", 3, -3, typeof (AudioSource), typeof (cikisKapisi)), "Untagged", 1.5f, 1, true);
 		Obj ("oyunTamamlandi", 0, 0, typeof (AudioSource), typeof (oyunTamamlandiSesi));
 		Obj ("butonSesi", 0, 0, typeof (AudioSource), typeof (butonSesiScript));
+		UnityEngine.Object.Instantiate (oyuniciMuzik, new Vector3 (0, 0), Quaternion.identity);
 		Box (Obj ("gold1", -1, -3, typeof (AudioSource), typeof (Animator), typeof (SpriteRenderer), typeof (goldScript)), "Untagged", 0.5f, 0.5f, true);
 		Box (Obj ("gold2", -1, 0, typeof (AudioSource), typeof (Animator), typeof (SpriteRenderer), typeof (goldScript)), "Untagged", 0.5f, 0.5f, true);
 		Box (Obj ("gold3", 1, 0, typeof (AudioSource), typeof (Animator), typeof (SpriteRenderer), typeof (goldScript)), "Untagged", 0.5f, 0.5f, true);

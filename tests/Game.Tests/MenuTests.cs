@@ -38,17 +38,19 @@ public class MenuTests
 		Assert.Equal (1, oyun.Say ("sound: click"));
 		Assert.Contains ("sesINT=2", oyun.PrefsDosyasi);
 
-		oyun.Oyna ("wait 4\nshow sesButonuAktif\nshow sesButonuDeaktif\nshow mainMenuMusic(Clone)\nclick onClickPlayButton\nwait 1\nshow MainCamera\n"
-			+ "click onClickLevel1\nwait 1\nshow soundButton\nclick onClickSoundButton\nshow soundButton\nshow oyuniciMuzik(Clone)\nclick onClickPauseButton\n");
-		Assert.DoesNotContain ("sound: click", oyun.Cikti);
+
+		oyun.Oyna ("wait 4\nshow sesButonuAktif\nshow sesButonuDeaktif\nshow mainMenuMusic(Clone)\nclick onClickSoundButton\nshow mainMenuMusic(Clone)\n"
+			+ "click onClickSoundButton\nclick onClickPlayButton\nwait 1\nshow MainCamera\nclick onClickLevel1\nwait 1\nshow soundButton\n"
+			+ "click onClickMuzikButton\nclick onClickSoundButton\nshow soundButton\nshow oyuniciMuzik(Clone)\nclick onClickPauseButton\n");
+		Assert.Equal (1, oyun.Say ("sound: click"));
 		Assert.EndsWith (" inactive", oyun.Goster ("sesButonuAktif")[0]);
 		Assert.EndsWith (" active", oyun.Goster ("sesButonuDeaktif")[0]);
-		Assert.Equal ("mainMenuMusic(Clone) missing", oyun.Goster ("mainMenuMusic(Clone)")[0]);
+		Assert.Equal (new[] { "mainMenuMusic(Clone) missing", "mainMenuMusic(Clone) (0, 0) active volume 1" }, oyun.Goster ("mainMenuMusic(Clone)"));
 		Assert.EndsWith ("AudioListener off", oyun.Goster ("MainCamera")[0]);
 		Assert.EndsWith (" inactive", oyun.Goster ("soundButton")[0]);
 		Assert.EndsWith (" active", oyun.Goster ("soundButton")[1]);
-		Assert.Single (oyun.Goster ("oyuniciMuzik(Clone)"), l => l.Contains (" active"));
-		Assert.Equal ("sound: clickSesi", oyun.Cikti.Last ());
+		Assert.Equal ("oyuniciMuzik(Clone) (0, 0) active volume 1", oyun.Goster ("oyuniciMuzik(Clone)")[0]);
+		Assert.Equal (new[] { "sound: clickSesi" }, oyun.Cikti.Where (l => l.StartsWith ("sound: clickSesi")));
 		Assert.Contains ("sesINT=1", oyun.PrefsDosyasi);
 	}
 
