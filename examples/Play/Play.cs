@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -139,7 +140,7 @@ static class Play
 		var o = new GameObject (name, types);
 		o.transform.position = new Vector3 (x, y);
 		foreach (var script in o.GetComponents<MonoBehaviour> ())
-			foreach (var field in script.GetType ().GetFields ()) {
+			foreach (var field in script.GetType ().GetFields (BindingFlags.Public | BindingFlags.Instance)) {
 				if (field.FieldType == typeof (AudioClip))
 					field.SetValue (script, new AudioClip { name = field.Name });
 				else if (field.FieldType == typeof (RectTransform))

@@ -8,11 +8,12 @@ public class MenuTests
 	{
 		var oyun = new Oyun ().Oyna ("wait 4.6\nshow loadingScreen\nshow sesButonuAktif\nshow sesButonuDeaktif\n"
 			+ "click onClickPlayButton\nwait 1\nclick onClickHomeButton\nwait 1\nshow mainMenuMusic(Clone)\n"
-			+ "click onClickPlayButton\nwait 1\nclick onClickLevel1\nwait 1\nshow mainMenuMusic(Clone)\n");
+			+ "click onClickSoundButton\nclick onClickPlayButton\nwait 1\nshow mainMenuMusic(Clone)\nclick onClickLevel1\nwait 1\nshow mainMenuMusic(Clone)\n");
 		Assert.Equal ((0, 630), Oyun.Yer (oyun.Goster ("loadingScreen")[0]));
 		Assert.EndsWith (" active", oyun.Goster ("sesButonuAktif")[0]);
 		Assert.EndsWith (" inactive", oyun.Goster ("sesButonuDeaktif")[0]);
-		Assert.Equal (new[] { "mainMenuMusic(Clone) (0, 0) active volume 1", "mainMenuMusic(Clone) missing" }, oyun.Goster ("mainMenuMusic(Clone)"));
+		Assert.Equal (new[] { "mainMenuMusic(Clone) (0, 0) active volume 1", "mainMenuMusic(Clone) (0, 0) active volume 1", "mainMenuMusic(Clone) missing" },
+			oyun.Goster ("mainMenuMusic(Clone)"));
 	}
 
 	[Fact]
