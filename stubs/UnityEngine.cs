@@ -65,8 +65,7 @@ namespace UnityEngine
 
 	public class Object
 	{
-		string ownName;
-		public virtual string name { get => ownName; set => ownName = value; }
+		public string name { get; set; }
 
 		public static void Destroy (Object obj) => Host.Destroy ((GameObject)obj);
 
@@ -93,7 +92,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public bool activeSelf { get; internal set; } = true;
 		public Transform transform { get; private set; }
-		public GameObject gameObject => this;
 
 		/// <summary>Joins the scene; a RectTransform among the types makes it a UI object.</summary>
 		public GameObject (string name, params Type[] components)
@@ -149,7 +147,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
-		public override string name { get => gameObject.name; set => gameObject.name = value; }
 		public T GetComponent<T> () => gameObject.GetComponent<T> ();
 		internal Component Copy () => (Component)MemberwiseClone ();
 	}

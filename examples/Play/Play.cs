@@ -84,9 +84,9 @@ static class Play
 		Obj ("oyunTamamlandi", 0, 0, typeof (AudioSource), typeof (oyunTamamlandiSesi));
 		Obj ("butonSesi", 0, 0, typeof (AudioSource), typeof (butonSesiScript));
 		UnityEngine.Object.Instantiate (oyuniciMuzik, new Vector3 (0, 0), Quaternion.identity);
-		Box (Obj ("gold1", -1, -3, typeof (AudioSource), typeof (Animator), typeof (SpriteRenderer), typeof (goldScript)), "Untagged", 0.5f, 0.5f, true);
-		Box (Obj ("gold2", -1, 0, typeof (AudioSource), typeof (Animator), typeof (SpriteRenderer), typeof (goldScript)), "Untagged", 0.5f, 0.5f, true);
-		Box (Obj ("gold3", 1, 0, typeof (AudioSource), typeof (Animator), typeof (SpriteRenderer), typeof (goldScript)), "Untagged", 0.5f, 0.5f, true);
+		var altinlar = new[] { new Vector2 (-1, -3), new Vector2 (-1, 0), new Vector2 (1, 0) };
+		for (int i = 0; i < altinlar.Length; i++)
+			Box (Obj ("gold" + (i + 1), altinlar[i].x, altinlar[i].y, typeof (AudioSource), typeof (Animator), typeof (SpriteRenderer), typeof (goldScript)), "Untagged", 0.5f, 0.5f, true);
 		Box (Obj ("diken", -6, -3, typeof (dikenScript)), "Untagged", 1, 0.5f, true);
 		Box (Obj ("Crate_1", -11, 3), "tahtaKutu", 1, 1, false);
 		var dugmeler = Dugmeler[sahne].Split ('|');
@@ -159,9 +159,9 @@ static class Play
 		var o = GameObject.Find (name);
 		if (o != null)
 			return o;
-		o = image ? new GameObject (name, typeof (RectTransform), typeof (Image)) : new GameObject (name, typeof (RectTransform));
+		o = new GameObject (name, typeof (RectTransform));
 		if (image)
-			o.GetComponent<Image> ().sprite = new Sprite { name = name };
+			o.AddComponent<Image> ().sprite = new Sprite { name = name };
 		o.transform.localPosition = name switch {
 			"loadingScreen" => new Vector3 (0, 25),
 			"infoScreen" => new Vector3 (0, 520),
