@@ -31,13 +31,13 @@ public class beyazButtonScript : MonoBehaviour {
 								_animator.Play (Animator.StringToHash ("beyazButton2"));
 				if (beyazPlatform.transform.localPosition.x <= 4.68f) {
 					Debug.Log ("AMKMSK");
-						beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+						beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 
 						} else { 
 								_animator.Play (Animator.StringToHash ("beyazButton1"));
 								if (beyazPlatform.transform.localPosition.x >= 3.6f) { 
-										beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+										beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 								}
 						}
 				}
@@ -46,12 +46,12 @@ public class beyazButtonScript : MonoBehaviour {
 								_animator.Play (Animator.StringToHash ("beyazButton2"));
 				if (beyazPlatform.transform.localPosition.y >= -3.2f) {
 						Debug.Log ("AMKMSK");
-						beyazPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);
+						beyazPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.deltaTime);
 				}
 						} else { 
 								_animator.Play (Animator.StringToHash ("beyazButton1"));
 								if (beyazPlatform.transform.localPosition.y <= 1.21f) { 
-										beyazPlatform.transform.Translate (Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+										beyazPlatform.transform.Translate (Vector3.up * platformSlideSpeed * Time.deltaTime);
 								}
 						}
 				}
@@ -60,12 +60,12 @@ public class beyazButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash ("beyazButton2"));
 				if (beyazPlatform.transform.localPosition.x >= -4.3f) {
 					Debug.Log ("AMKMSK");
-					beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("beyazButton1"));
 				if (beyazPlatform.transform.localPosition.x <= -3.75f) { 
-					beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -74,20 +74,20 @@ public class beyazButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash ("beyazButton2"));
 				if (beyazPlatform.transform.localPosition.x <= -0.15f) {
 					Debug.Log ("AMKMSK");
-					beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 				if (beyazPlatform1.transform.localPosition.x >= 1.6f) {
 					Debug.Log ("AMKMSK");
-					beyazPlatform1.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform1.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("beyazButton1"));
 				if (beyazPlatform.transform.localPosition.x >= -7.1f) { 
-					beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 				if (beyazPlatform1.transform.localPosition.x <= 2.23f) { 
 					Debug.Log ("AMKMSK");
-					beyazPlatform1.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform1.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -96,12 +96,12 @@ public class beyazButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash ("beyazButton2"));
 				if (beyazPlatform.transform.localPosition.y >= -3.28f) {
 					Debug.Log ("AMKMSK");
-					beyazPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("beyazButton1"));
 				if (beyazPlatform.transform.localPosition.y <= -1.36f) {
-					beyazPlatform.transform.Translate (Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.up * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -109,18 +109,18 @@ public class beyazButtonScript : MonoBehaviour {
 			if (beyazButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("beyazButton2"));
 				if (beyazPlatform.transform.localPosition.x >= 0.4f) {
-					beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 				if (beyazPlatform1.transform.localPosition.y >= -1f) { 
-					beyazPlatform1.transform.Translate (Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform1.transform.Translate (Vector3.down * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("beyazButton1"));
 				if (beyazPlatform.transform.localPosition.x <= 1.27f) { 
-					beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 				if (beyazPlatform1.transform.localPosition.y <= 2.35f) { 
-					beyazPlatform1.transform.Translate (Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform1.transform.Translate (Vector3.up * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -128,12 +128,12 @@ public class beyazButtonScript : MonoBehaviour {
 			if (beyazButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("beyazButton2"));
 				if (beyazPlatform.transform.localPosition.y <= 4.35f) {
-					beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("beyazButton1"));
 				if (beyazPlatform.transform.localPosition.y >= 2.73f) { 
-					beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -141,12 +141,12 @@ public class beyazButtonScript : MonoBehaviour {
 			if (beyazButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("beyazButton2"));
 				if (beyazPlatform.transform.localPosition.y >= -0.6f) {
-					beyazPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("beyazButton1"));
 				if (beyazPlatform.transform.localPosition.y <= 2.47f) { 
-					beyazPlatform.transform.Translate (Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.up * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -154,12 +154,12 @@ public class beyazButtonScript : MonoBehaviour {
 			if (beyazButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("beyazButton2"));
 				if (beyazPlatform.transform.localPosition.y >= -3.55f) {
-					beyazPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("beyazButton1"));
 				if (beyazPlatform.transform.localPosition.y <= 0.5f) { 
-					beyazPlatform.transform.Translate (Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.up * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -167,12 +167,12 @@ public class beyazButtonScript : MonoBehaviour {
 			if (beyazButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("beyazButton2"));
 				if (beyazPlatform.transform.localPosition.x >= 2.55f) {
-					beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("beyazButton1"));
 				if (beyazPlatform.transform.localPosition.x <= 4.5f) { 
-					beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -180,12 +180,12 @@ public class beyazButtonScript : MonoBehaviour {
 			if (beyazButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("beyazButton2"));
 				if (beyazPlatform.transform.localPosition.x >= -1.35f) {
-					beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("beyazButton1"));
 				if (beyazPlatform.transform.localPosition.x <= 0.6f) { 
-					beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -193,12 +193,12 @@ public class beyazButtonScript : MonoBehaviour {
 			if (beyazButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("beyazButton2"));
 				if (beyazPlatform.transform.localPosition.x >= -4.8f) {
-					beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("beyazButton1"));
 				if (beyazPlatform.transform.localPosition.x <= -4.14f) { 
-					beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					beyazPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}

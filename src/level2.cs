@@ -49,13 +49,13 @@ public class buttonScript : MonoBehaviour {
 						if (yesikButonaBasildi == true) {
 								_animator.Play (Animator.StringToHash ("yesilButton2"));
 								if (yesilPlatform.transform.localPosition.x <= -1.55f) {
-										yesilPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+										yesilPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 								}
 
 						} else { 
 								_animator.Play (Animator.StringToHash ("yesilButton1"));
 								if (yesilPlatform.transform.localPosition.x >= -2.63f) { 
-										yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+										yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 								}
 						}
 		}
@@ -63,18 +63,18 @@ public class buttonScript : MonoBehaviour {
 						if (yesikButonaBasildi == true) {
 								_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform1.transform.localPosition.y >= -4.75f) {
-					yesilPlatform1.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform1.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform2.transform.localPosition.y >= 0.84f) {
-						yesilPlatform2.transform.Translate (Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);
+						yesilPlatform2.transform.Translate (Vector3.down * platformSlideSpeed * Time.deltaTime);
 				}
 						} else { 
 								_animator.Play (Animator.StringToHash ("yesilButton1"));
 				if (yesilPlatform1.transform.localPosition.y <= -3.35f) { 
-					yesilPlatform1.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform1.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform2.transform.localPosition.y <= 2.73f) { 
-						yesilPlatform2.transform.Translate (Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+						yesilPlatform2.transform.Translate (Vector3.up * platformSlideSpeed * Time.deltaTime);
 				}
 
 						}
@@ -83,13 +83,13 @@ public class buttonScript : MonoBehaviour {
 						if (yesikButonaBasildi == true) {
 								_animator.Play (Animator.StringToHash ("yesilButton2"));
 								if (yesilPlatform.transform.localPosition.x <= 9) {
-										yesilPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+										yesilPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 								}
 
 						} else { 
 								_animator.Play (Animator.StringToHash ("yesilButton1"));
 								if (yesilPlatform.transform.localPosition.x >= 7.1f) { 
-										yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+										yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 								}
 						}
 				}
@@ -97,12 +97,12 @@ public class buttonScript : MonoBehaviour {
 						if (yesikButonaBasildi == true) {
 								_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform.transform.localPosition.x >= -3.65f) {
-						yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+						yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 						} else { 
 								_animator.Play (Animator.StringToHash ("yesilButton1"));
 				if (yesilPlatform.transform.localPosition.x <= -2.25f) { 
-						yesilPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+						yesilPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 						}
 				}
@@ -110,12 +110,12 @@ public class buttonScript : MonoBehaviour {
 			if (yesikButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform.transform.localPosition.y >= -5.35f) {
-					yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("yesilButton1"));
 				if (yesilPlatform.transform.localPosition.y <= -3.55f) { 
-					yesilPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -124,30 +124,30 @@ public class buttonScript : MonoBehaviour {
 			if (yesikButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform1.transform.localPosition.x >= -7.15f) {
-					yesilPlatform1.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform1.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform2.transform.localPosition.y >= -4.8f) {
-					yesilPlatform2.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform2.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform3.transform.localPosition.x <= 8.5f) {
-					yesilPlatform3.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform3.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform4.transform.localPosition.x <= -2.4f) {
-					yesilPlatform4.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform4.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("yesilButton1"));
 				if (yesilPlatform1.transform.localPosition.x <= -5.4f) { 
-					yesilPlatform1.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform1.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform2.transform.localPosition.y <= -3f) { 
-					yesilPlatform2.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform2.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform3.transform.localPosition.x >= 6.8f) { 
-					yesilPlatform3.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform3.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform4.transform.localPosition.x >= -3.3f) { 
-					yesilPlatform4.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform4.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -155,12 +155,12 @@ public class buttonScript : MonoBehaviour {
 			if (yesikButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform.transform.localPosition.y >= -4.15f) {
-					yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("yesilButton1"));
 				if (yesilPlatform.transform.localPosition.y <= -2.16f) { 
-					yesilPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -168,12 +168,12 @@ public class buttonScript : MonoBehaviour {
 			if (yesikButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform.transform.localPosition.x >= -3f ) {
-					yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("yesilButton1"));
 				if (yesilPlatform.transform.localPosition.x <= -2.35f) { 
-					yesilPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -181,24 +181,24 @@ public class buttonScript : MonoBehaviour {
 			if (yesikButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform1.transform.localPosition.x <= -0.5f ) {
-					yesilPlatform1.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform1.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform3.transform.localPosition.x >= -2.35f ) {
-					yesilPlatform3.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform3.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform2.transform.localPosition.x <= -0.5f ) {
-					yesilPlatform2.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform2.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("yesilButton1"));
 				if (yesilPlatform1.transform.localPosition.x >= -2.35f) { 
-					yesilPlatform1.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform1.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform3.transform.localPosition.x <= -0.3f) { 
-					yesilPlatform3.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform3.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform2.transform.localPosition.x >= -2.35f) { 
-					yesilPlatform2.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform2.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -206,18 +206,18 @@ public class buttonScript : MonoBehaviour {
 			if (yesikButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform1.transform.localPosition.y >= -3.7f ) {
-					yesilPlatform1.transform.Translate (Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform1.transform.Translate (Vector3.down * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform2.transform.localPosition.y >= -3.7f ) {
-					yesilPlatform2.transform.Translate (Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform2.transform.Translate (Vector3.down * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("yesilButton1"));
 				if (yesilPlatform1.transform.localPosition.y <= 3.78f) { 
-					yesilPlatform1.transform.Translate (Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform1.transform.Translate (Vector3.up * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform2.transform.localPosition.y <= 3.18f) { 
-					yesilPlatform2.transform.Translate (Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform2.transform.Translate (Vector3.up * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -225,18 +225,18 @@ public class buttonScript : MonoBehaviour {
 			if (yesikButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform1.transform.localPosition.y <= 1.07f ) {
-					yesilPlatform1.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform1.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform2.transform.localPosition.y <= 1.07f ) {
-					yesilPlatform2.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform2.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("yesilButton1"));
 				if (yesilPlatform1.transform.localPosition.y >= -0.85f) { 
-					yesilPlatform1.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform1.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 				if (yesilPlatform2.transform.localPosition.y >= -0.85f) { 
-					yesilPlatform2.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform2.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -244,12 +244,12 @@ public class buttonScript : MonoBehaviour {
 			if (yesikButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform.transform.localPosition.y >= -1f ) {
-					yesilPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.deltaTime);
 				}
 			} else { 
 				_animator.Play (Animator.StringToHash ("yesilButton1"));
 				if (yesilPlatform.transform.localPosition.y <= 3f) { 
-					yesilPlatform.transform.Translate (Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+					yesilPlatform.transform.Translate (Vector3.up * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}

@@ -198,7 +198,8 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float fixedDeltaTime => Host.Step;
+		/// <summary>The frame's time, scaled: 0 while time is stopped.</summary>
+		public static float deltaTime => Host.Step * timeScale;
 		public static float timeScale { get; set; } = 1;
 	}
 

@@ -201,6 +201,10 @@ static class Play
 			break;
 		case "put":
 			var placed = GameObject.Find (c[1]);
+			if (placed == null) {
+				Console.WriteLine (c[1] + " missing");
+				break;
+			}
 			placed.transform.position = new Vector3 (Number (c[2]), Number (c[3]));
 			if (placed.GetComponent<Rigidbody2D> () != null)
 				placed.GetComponent<Rigidbody2D> ().velocity = new Vector2 ();

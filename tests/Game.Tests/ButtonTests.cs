@@ -33,9 +33,11 @@ public class ButtonTests
 	public void EachButtonScriptStopsItsPlatformAtItsBoundsInItsLevel (int bolum, int buton, string platform, char eksen, float durgun, float basili)
 	{
 		var oyun = new Oyun ().Prefs ("gecilenLevelSayisi=18").Oyna (Oyun.Bolum (bolum)
-			+ $"put Player2 {buton} 3\nwait 4\nshow {platform}\nput Player2 0 -3\nwait 4\nshow {platform}\n");
-		var basildi = Oyun.Yer (oyun.Goster (platform)[0]);
-		var birakildi = Oyun.Yer (oyun.Goster (platform)[1]);
+			+ $"put Player2 {buton} 3\nwait 0.1\nclick onClickPauseButton\nshow {platform}\nwait 1\nshow {platform}\nclick onClickResumeButton\n"
+			+ $"wait 4\nshow {platform}\nput Player2 0 -3\nwait 4\nshow {platform}\n");
+		Assert.Equal (Oyun.Yer (oyun.Goster (platform)[0]), Oyun.Yer (oyun.Goster (platform)[1]));
+		var basildi = Oyun.Yer (oyun.Goster (platform)[2]);
+		var birakildi = Oyun.Yer (oyun.Goster (platform)[3]);
 		Assert.InRange (Math.Abs ((eksen == 'x' ? basildi.x : basildi.y) - basili), 0, 0.1f);
 		Assert.InRange (Math.Abs ((eksen == 'x' ? birakildi.x : birakildi.y) - durgun), 0, 0.1f);
 		Assert.Equal (eksen == 'x' ? basildi.y : basildi.x, eksen == 'x' ? birakildi.y : birakildi.x);
@@ -57,7 +59,8 @@ public class ButtonTests
 	public void MovingPlatformsSlideOutForThreeSecondsAndBackForThree ()
 	{
 		var oyun = new Oyun ().Prefs ("gecilenLevelSayisi=18").Oyna (Oyun.Bolum (14)
-			+ "wait 2\nshow sariPlatform1\nwait 2.5\nshow sariPlatform1\nshow sariPlatform2\nshow sariPlatform3\nwait 3\nshow sariPlatform1\nshow sariPlatform2\nwait 3\nshow sariPlatform1\n");
+			+ "wait 2\nshow sariPlatform1\nwait 2.5\nshow sariPlatform1\nshow sariPlatform2\nshow sariPlatform3\nwait 3\nshow sariPlatform1\nshow sariPlatform2\nwait 3\nshow sariPlatform1\n"
+			+ "wait 1.2\nclick onClickPauseButton\nshow sariPlatform1\nwait 1\nshow sariPlatform1\nclick onClickResumeButton\nwait 1\nshow sariPlatform1\n");
 		float X (string name, int i) => Oyun.Yer (oyun.Goster (name)[i]).x;
 		Assert.InRange (X ("sariPlatform1", 0), -8.4f, -8.35f);
 		Assert.InRange (X ("sariPlatform1", 1), -7.83f, -7.75f);
@@ -66,5 +69,8 @@ public class ButtonTests
 		Assert.InRange (X ("sariPlatform1", 2), -8.4f, -8.35f);
 		Assert.InRange (X ("sariPlatform2", 1), -4.4f, -4.35f);
 		Assert.InRange (X ("sariPlatform1", 3), -7.83f, -7.75f);
+		Assert.InRange (X ("sariPlatform1", 4), -8.35f, -7.83f);
+		Assert.Equal (X ("sariPlatform1", 4), X ("sariPlatform1", 5));
+		Assert.InRange (X ("sariPlatform1", 6), -8.4f, -8.35f);
 	}
 }

@@ -22,23 +22,23 @@ public class hareketliPlatformController : MonoBehaviour {
 
 		if(platformKaydir){ //platformlar kaydırılacaksa
 			if(platform1.transform.localPosition.x <= -7.83f){ //sağa kadar hareket ettir, eğer platform -7.83 değerini geçtiyse hareket ettirme.
-				platform1.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
+				platform1.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
 			}
 			if(platform2.transform.localPosition.x >= -5f){ //sola kadar hareket ettir, eğer platform -5 değerini geçtiyse hareket ettirme.
-				platform2.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
+				platform2.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
 			}
 			if(platform3.transform.localPosition.x <= -7.83f){ //sağa kadar hareket ettir, eğer platform -7.83 değerini geçtiyse hareket ettirme.
-				platform3.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
+				platform3.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
 			}
 		}else { //eğer platformlar kaydırılmıyorsa geri götür
 			if(platform1.transform.localPosition.x >= -8.35f){ //sola kadar hareket ettir, eğer platform -8.35 değerini geçtiyse hareket ettirme.
-				platform1.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
+				platform1.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
 			}
 			if(platform2.transform.localPosition.x <= -4.4f){ //sağa kadar hareket ettir, eğer platform -4.4 değerini geçtiyse hareket ettirme.
-				platform2.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
+				platform2.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
 			}
 			if(platform3.transform.localPosition.x >= -8.35f){ //sola kadar hareket ettir, eğer platform -8.35 değerini geçtiyse hareket ettirme.
-				platform3.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
+				platform3.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
 			}
 		}
 	}

@@ -21,14 +21,14 @@ public class maviButonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("maviButton2"));
 				if (maviPlatform.transform.localPosition.y >= -3f) {
 					Debug.Log ("AMKMSK");
-					maviPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
 			} else {
 				_animator.Play(Animator.StringToHash("maviButton1"));
 				if (maviPlatform.transform.localPosition.y <= 0.76f) {
-					maviPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -37,7 +37,7 @@ public class maviButonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("maviButton2"));
 				if (maviPlatform.transform.localPosition.y >= -4.73f) {
 					Debug.Log ("AMKMSK");
-					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
@@ -45,7 +45,7 @@ public class maviButonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("maviButton1"));
 				if (maviPlatform.transform.localPosition.y <= -3.35f) {
 
-					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -54,14 +54,14 @@ public class maviButonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("maviButton2"));
 				if (maviPlatform.transform.localPosition.y <= 0.43f) {
 					Debug.Log ("AMKMSK");
-					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
 			} else {
 				_animator.Play(Animator.StringToHash("maviButton1"));
 				if (maviPlatform.transform.localPosition.y >= -0.95f) {
-					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -70,14 +70,14 @@ public class maviButonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("maviButton2"));
 				if (maviPlatform.transform.localPosition.x <= 1.8f) {
 					Debug.Log ("AMKMSK");
-					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
 			} else {
 				_animator.Play(Animator.StringToHash("maviButton1"));
 				if (maviPlatform.transform.localPosition.x >= 0.95f) {
-					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -86,14 +86,14 @@ public class maviButonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("maviButton2"));
 				if (maviPlatform.transform.localPosition.x >= -4.7f) {
 					Debug.Log ("AMKMSK");
-					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
 			} else {
 				_animator.Play(Animator.StringToHash("maviButton1"));
 				if (maviPlatform.transform.localPosition.x <= -3.82f) {
-					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -101,14 +101,14 @@ public class maviButonScript : MonoBehaviour {
 			if (maviButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("maviButton2"));
 				if (maviPlatform.transform.localPosition.x <= 6.55f) {
-					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
 			} else {
 				_animator.Play(Animator.StringToHash("maviButton1"));
 				if (maviPlatform.transform.localPosition.x >= 4.47f) {
-					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -116,14 +116,14 @@ public class maviButonScript : MonoBehaviour {
 			if (maviButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("maviButton2"));
 				if (maviPlatform.transform.localPosition.x <= 8.3f) {
-					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
 			} else {
 				_animator.Play(Animator.StringToHash("maviButton1"));
 				if (maviPlatform.transform.localPosition.x >= 6.9f) {
-					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -131,14 +131,14 @@ public class maviButonScript : MonoBehaviour {
 			if (maviButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("maviButton2"));
 				if (maviPlatform.transform.localPosition.y >= -3f) {
-					maviPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
 			} else {
 				_animator.Play(Animator.StringToHash("maviButton1"));
 				if (maviPlatform.transform.localPosition.y <= 0f) {
-					maviPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -146,14 +146,14 @@ public class maviButonScript : MonoBehaviour {
 			if (maviButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("maviButton2"));
 				if (maviPlatform.transform.localPosition.y <= 3.15f) {
-					maviPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
 			} else {
 				_animator.Play(Animator.StringToHash("maviButton1"));
 				if (maviPlatform.transform.localPosition.y >= -4.15f) {
-					maviPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -161,14 +161,14 @@ public class maviButonScript : MonoBehaviour {
 			if (maviButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("maviButton2"));
 				if (maviPlatform.transform.localPosition.x >= -8.35f) {
-					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
 			} else {
 				_animator.Play(Animator.StringToHash("maviButton1"));
 				if (maviPlatform.transform.localPosition.x <= -6.8f) {
-					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -176,14 +176,14 @@ public class maviButonScript : MonoBehaviour {
 			if (maviButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("maviButton2"));
 				if (maviPlatform.transform.localPosition.x >= 3.7f) {
-					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
 			} else {
 				_animator.Play(Animator.StringToHash("maviButton1"));
 				if (maviPlatform.transform.localPosition.x <= 5.77f) {
-					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					maviPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}

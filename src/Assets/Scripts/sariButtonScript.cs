@@ -25,7 +25,7 @@ public class sariButtonScript : MonoBehaviour {
 			if (sariButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("sariButton2"));
 				if (sariPlatform.transform.localPosition.y <= -3.34f) {
-					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
@@ -33,7 +33,7 @@ public class sariButtonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("sariButton1"));
 				if (sariPlatform.transform.localPosition.y >= -4.75f) {
 					Debug.Log ("AMKMSK");
-					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -41,7 +41,7 @@ public class sariButtonScript : MonoBehaviour {
 			if (sariButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("sariButton2"));
 				if (sariPlatform.transform.localPosition.x >= -0.94f) {
-					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
@@ -49,7 +49,7 @@ public class sariButtonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("sariButton1"));
 				if (sariPlatform.transform.localPosition.x <= 1.3f) {
 					Debug.Log ("AMKMSK");
-					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -57,7 +57,7 @@ public class sariButtonScript : MonoBehaviour {
 			if (sariButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("sariButton2"));
 				if (sariPlatform.transform.localPosition.x >= -5.6f) {
-					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
@@ -65,7 +65,7 @@ public class sariButtonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("sariButton1"));
 				if (sariPlatform.transform.localPosition.x <= -4.15f) {
 					Debug.Log ("AMKMSK");
-					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}		
@@ -73,7 +73,7 @@ public class sariButtonScript : MonoBehaviour {
 			if (sariButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("sariButton2"));
 				if (sariPlatform.transform.localPosition.x >= -2.88f) {
-					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
@@ -81,7 +81,7 @@ public class sariButtonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("sariButton1"));
 				if (sariPlatform.transform.localPosition.x <= -2.19f ) {
 					Debug.Log ("AMKMSK");
-					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}	
@@ -89,7 +89,7 @@ public class sariButtonScript : MonoBehaviour {
 			if (sariButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("sariButton2"));
 				if (sariPlatform.transform.localPosition.y >= 0.4f) {
-					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
@@ -97,7 +97,7 @@ public class sariButtonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("sariButton1"));
 				if (sariPlatform.transform.localPosition.y <= 2.06f ) {
 					Debug.Log ("AMKMSK");
-					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}		
@@ -105,7 +105,7 @@ public class sariButtonScript : MonoBehaviour {
 			if (sariButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("sariButton2"));
 				if (sariPlatform.transform.localPosition.x <= 9.3f) {
-					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
@@ -113,7 +113,7 @@ public class sariButtonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("sariButton1"));
 				if (sariPlatform.transform.localPosition.x >= 7.72f ) {
 					Debug.Log ("AMKMSK");
-					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}		
@@ -121,7 +121,7 @@ public class sariButtonScript : MonoBehaviour {
 			if (sariButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("sariButton2"));
 				if (sariPlatform.transform.localPosition.x >= -3.3f) {
-					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
@@ -129,7 +129,7 @@ public class sariButtonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("sariButton1"));
 				if (sariPlatform.transform.localPosition.x <= -1.3f ) {
 					Debug.Log ("AMKMSK");
-					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}		
@@ -137,7 +137,7 @@ public class sariButtonScript : MonoBehaviour {
 			if (sariButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("sariButton2"));
 				if (sariPlatform.transform.localPosition.y <= 5.55f) {
-					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
@@ -145,7 +145,7 @@ public class sariButtonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("sariButton1"));
 				if (sariPlatform.transform.localPosition.y  >= 4f) {
 					Debug.Log ("AMKMSK");
-					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}		
@@ -153,7 +153,7 @@ public class sariButtonScript : MonoBehaviour {
 			if (sariButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("sariButton2"));
 				if (sariPlatform.transform.localPosition.x >= 5.4f) {
-					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
@@ -161,7 +161,7 @@ public class sariButtonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("sariButton1"));
 				if (sariPlatform.transform.localPosition.x <= 7f ) {
 					Debug.Log ("AMKMSK");
-					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}		
@@ -169,7 +169,7 @@ public class sariButtonScript : MonoBehaviour {
 			if (sariButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("sariButton2"));
 				if (sariPlatform.transform.localPosition.y >= -1f) {
-					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 					
 				}
 				
@@ -177,7 +177,7 @@ public class sariButtonScript : MonoBehaviour {
 				_animator.Play(Animator.StringToHash("sariButton1"));
 				if (sariPlatform.transform.localPosition.y <= 1.05f ) {
 					Debug.Log ("AMKMSK");
-					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}		
@@ -185,20 +185,20 @@ public class sariButtonScript : MonoBehaviour {
 			if (sariButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("sariButton2"));
 				if (sariPlatform.transform.localPosition.y >= -3.75f) {
-					sariPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);				
+					sariPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.deltaTime);				
 				} 
 				if(sariPlatform1.transform.localPosition.y >= -3.75f){
-					sariPlatform1.transform.Translate(Vector3.down * platformSlideSpeed * Time.fixedDeltaTime); 
+					sariPlatform1.transform.Translate(Vector3.down * platformSlideSpeed * Time.deltaTime); 
 				}
 			} else {
 				_animator.Play(Animator.StringToHash("sariButton1"));
 				if (sariPlatform.transform.localPosition.y <= -1.95f ) {
 					Debug.Log ("AMKMSK");
-					sariPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.deltaTime);
 				}
 				if (sariPlatform1.transform.localPosition.y <= -1.95f){
 					Debug.Log ("AMKMSK");
-					sariPlatform1.transform.Translate(Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform1.transform.Translate(Vector3.up * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -206,12 +206,12 @@ public class sariButtonScript : MonoBehaviour {
 			if (sariButonaBasildi == true) {
 				_animator.Play(Animator.StringToHash("sariButton2"));
 				if (sariPlatform.transform.localPosition.x >= -4.5f) {
-					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime);
 				} 
 			} else {
 				_animator.Play(Animator.StringToHash("sariButton1"));
 			if (sariPlatform.transform.localPosition.x <= -3.5f ) {
-					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					sariPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}

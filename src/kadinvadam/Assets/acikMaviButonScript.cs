@@ -25,18 +25,18 @@ public class acikMaviButonScript : MonoBehaviour {
 			if (acikMaviButonaBasildi) {
 				_animator.Play (Animator.StringToHash ("acikMaviButon2"));
 				if(acikMaviPlatform.transform.localPosition.x <= 2.80){
-					acikMaviPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					acikMaviPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 				if(acikMaviPlatform2.transform.localPosition.x >= -2.88){
-					acikMaviPlatform2.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					acikMaviPlatform2.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			} else {
 				_animator.Play(Animator.StringToHash("acikMaviButton1"));
 				if (acikMaviPlatform.transform.localPosition.x >= 2.27) {
-					acikMaviPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					acikMaviPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 				if(acikMaviPlatform2.transform.localPosition.x <= -2.37){
-					acikMaviPlatform2.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					acikMaviPlatform2.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 

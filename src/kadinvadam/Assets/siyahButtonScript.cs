@@ -23,12 +23,12 @@ public class siyahButtonScript : MonoBehaviour {
 			if (siyahButonaBasildi) {
 				_animator.Play(Animator.StringToHash("siyahButton2"));
 				if (siyahPlatform.transform.localPosition.x <= 5.30) {
-					siyahPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					siyahPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			} else {
 				_animator.Play(Animator.StringToHash("siyahButton"));
 				if (siyahPlatform.transform.localPosition.x >= 3.32f) {
-					siyahPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					siyahPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -36,13 +36,13 @@ public class siyahButtonScript : MonoBehaviour {
 			if (siyahButonaBasildi) {
 				_animator.Play (Animator.StringToHash ("siyahButton2"));
 				if(siyahPlatform.transform.localPosition.y <= 3.76f){
-					siyahPlatform.transform.Translate (Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+					siyahPlatform.transform.Translate (Vector3.up * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 			else{
 				_animator.Play (Animator.StringToHash ("siyahButton"));
 				if (siyahPlatform.transform.localPosition.y >= -3.27f) {
-					siyahPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);
+					siyahPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -50,13 +50,13 @@ public class siyahButtonScript : MonoBehaviour {
 			if (siyahButonaBasildi) {
 				_animator.Play (Animator.StringToHash ("siyahButton2"));
 				if(siyahPlatform.transform.localPosition.x <=0.7f){
-					siyahPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					siyahPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 			else{
 				_animator.Play (Animator.StringToHash ("siyahButton"));
 				if (siyahPlatform.transform.localPosition.x >= -1.26f) {
-					siyahPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					siyahPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -64,13 +64,13 @@ public class siyahButtonScript : MonoBehaviour {
 			if (siyahButonaBasildi) {
 				_animator.Play (Animator.StringToHash ("siyahButton2"));
 				if(siyahPlatform.transform.localPosition.x <=0.4f){
-					siyahPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					siyahPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 			else{
 				_animator.Play (Animator.StringToHash ("siyahButton"));
 				if (siyahPlatform.transform.localPosition.x >= -1.92f) {
-					siyahPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					siyahPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -78,13 +78,13 @@ public class siyahButtonScript : MonoBehaviour {
 			if (siyahButonaBasildi) {
 				_animator.Play (Animator.StringToHash ("siyahButton2"));
 				if(siyahPlatform.transform.localPosition.y >=-5.30f){
-					siyahPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					siyahPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 			else{
 				_animator.Play (Animator.StringToHash ("siyahButton"));
 				if (siyahPlatform.transform.localPosition.y <= -3.7f) {
-					siyahPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					siyahPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -92,13 +92,13 @@ public class siyahButtonScript : MonoBehaviour {
 			if (siyahButonaBasildi) {
 				_animator.Play (Animator.StringToHash ("siyahButton2"));
 				if(siyahPlatform.transform.localPosition.x <=-1.2f){
-					siyahPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.fixedDeltaTime);
+					siyahPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 			else{
 				_animator.Play (Animator.StringToHash ("siyahButton"));
 				if (siyahPlatform.transform.localPosition.x >= -2.8f) {
-					siyahPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.fixedDeltaTime);
+					siyahPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}
@@ -106,12 +106,12 @@ public class siyahButtonScript : MonoBehaviour {
 			if (siyahButonaBasildi) {
 				_animator.Play (Animator.StringToHash ("siyahButton2"));
 				if (siyahPlatform.transform.localPosition.y <= -2.27f) {
-					siyahPlatform.transform.Translate (Vector3.up * platformSlideSpeed * Time.fixedDeltaTime);
+					siyahPlatform.transform.Translate (Vector3.up * platformSlideSpeed * Time.deltaTime);
 				}
 			} else {
 				_animator.Play (Animator.StringToHash ("siyahButton"));
 				if (siyahPlatform.transform.localPosition.y >= -4.23f) {
-					siyahPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.fixedDeltaTime);
+					siyahPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.deltaTime);
 				}
 			}
 		}

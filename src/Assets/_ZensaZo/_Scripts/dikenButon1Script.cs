@@ -24,7 +24,7 @@ public class dikenButon1Script : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kahveButton2")); //Butona basıldığı zaman kahveButton2 animasyonu çalıştırılıyor.
 				
 				if(dikenliPlatform.transform.localPosition.y >= -2.8f){ //Platform -2.8e gelene kadar aşağı inecek şekilde y değeri hareket ettirilir.
-					dikenliPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Timeex aşağı hareket ettir.
+					dikenliPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Timeex aşağı hareket ettir.
 				}
 			}
 			else //Eğer butona basılmamışsa
@@ -33,7 +33,7 @@ public class dikenButon1Script : MonoBehaviour {
 				
 				if(dikenliPlatform.transform.localPosition.y <= -2.36f) { //Platform -2.36ya gelene kadar yukarı çıkacak şekilde y değeri hareket ettirilir.
 					Debug.Log("AMKMSK");
-					dikenliPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Timeex yukarı hareket ettir.
+					dikenliPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Timeex yukarı hareket ettir.
 				}
 			}
 		}

@@ -23,7 +23,7 @@ public class dikenButonu2Script : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kahveButton2")); //Butona basıldığı zaman kahveButton2 animasyonu çalıştırılıyor.
 				
 				if(dikenliPlatform2.transform.localPosition.y >= -2.8f){ //Platform -2.8e gelene kadar aşağı inecek şekilde y değeri hareket ettirilir.
-					dikenliPlatform2.transform.Translate(Vector3.down * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Timeex aşağı hareket ettir.
+					dikenliPlatform2.transform.Translate(Vector3.down * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Timeex aşağı hareket ettir.
 				}
 			}
 			else //Eğer butona basılmamışsa
@@ -32,7 +32,7 @@ public class dikenButonu2Script : MonoBehaviour {
 				
 				if(dikenliPlatform2.transform.localPosition.y <= -2.36f) { //Platform -2.36ya gelene kadar yukarı çıkacak şekilde y değeri hareket ettirilir.
 					Debug.Log("AMKMSK");
-					dikenliPlatform2.transform.Translate(Vector3.up * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Timeex yukarı hareket ettir.
+					dikenliPlatform2.transform.Translate(Vector3.up * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Timeex yukarı hareket ettir.
 				}
 			}
 		}

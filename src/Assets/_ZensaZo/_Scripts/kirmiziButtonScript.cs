@@ -33,14 +33,14 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y <= -3.34f) { //Platformun y değeri -3.34 olana kadar platform hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y >= -4.75f){ //Platformun y değeri -4.75e geri gelene kadar platform hareket ettirilir.
 					Debug.Log("AMKMSK");
-					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
 				}
 			}
 		}
@@ -50,13 +50,13 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y <= 2.5f) { //Platform 2.5e gelene kadar yukarı çıkacak şekilde y değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex yukarı hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex yukarı hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y >= -2f){ //Platform -2ye geri gelene kadar aşağı inecek şekilde y değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex aşağı hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex aşağı hareket ettir.
 				}
 			}
 		}
@@ -65,14 +65,14 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.x >= -8.15f) { //Platform -8.15e gelene kadar sola gidecek şekilde x değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.x <= -6.75f){ //Platform -6.75e geri gelene kadar sağa gidecek şekilde x değeri hareket ettirilir.
 					Debug.Log("AMKMSK");
-					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
 				}
 			}
 		}
@@ -81,14 +81,14 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.x <= 8.5f) { //Platform 8.5e gelene kadar sağa gidecek şekilde x değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.x >= 6.4f){ //Platform 6.4e geri gelene kadar sola gidecek şekilde x değeri hareket ettirilir.
 					Debug.Log("AMKMSK");
-					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
 				}
 			}
 		}
@@ -97,14 +97,14 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y <= 0.65f) { //Platform 0.65e gelene kadar yukarı gidecek şekilde y değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex yukarı hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex yukarı hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y >= -3.85f){ //Platform -3.85e geri gelene kadar aşağı inecek şekilde y değeri hareket ettirilir.
 					Debug.Log("AMKMSK");
-					kirmiziPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex aşağı hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex aşağı hareket ettir.
 				}
 			}
 		}
@@ -113,14 +113,14 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.x >= -4.7f) { //Platform -4.7ye gelene kadar sola gidecek şekilde x değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar sola hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar sola hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.x <= -3.82f){ //Platform -3.82ye geri gelene kadar sağa gidecek şekilde x değeri hareket ettirilir.
 					Debug.Log("AMKMSK");
-					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
 				}
 			}
 		}
@@ -129,14 +129,14 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y >= -1f) { //Platform -1e gelene kadar aşağı inecek şekilde y değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex aşağı hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex aşağı hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y <= 2.35f){ //Platform 2.35e geri gelene kadar yukarı çıkacak şekilde y değeri hareket ettirilir.
 					Debug.Log("AMKMSK");
-					kirmiziPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex yukarı hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex yukarı hareket ettir.
 				}
 			}
 		}
@@ -145,13 +145,13 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.x <= 9.1f) { //Platform 9.1e gelene kadar sağa gidecek şekilde x değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar sağa hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar sağa hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.x >= 7f){ //Platform 7ye geri gelene kadar sola gidecek şekilde x değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
 				}
 			}
 		}
@@ -160,13 +160,13 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.x >= -9.1f) { //Platform -9.1e gelene kadar sola gidecek şekilde x değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.x <= -7f){ //Platform -7ye geri gelene kadar sağa gidecek şekilde x değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
 				}
 			}
 		}
@@ -175,13 +175,13 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y >= -4.05f) { //Platform -4.05e gelene kadar aşağı inecek şekilde y değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time ex kadar aşağı hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time ex kadar aşağı hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y <= 3.12f){ //Platform 3.12ye geri gelene kadar yukarı çıkacak şekilde y değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex yukarı hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex yukarı hareket ettir.
 				}
 			}
 		}
@@ -190,19 +190,19 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.x >= -4.48f) { //Platform -4.48 e gelene kadar sola gidecek şekilde x değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time ex kadar sola hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time ex kadar sola hareket ettir.
 				}
 				if(kirmiziPlatform2.transform.localPosition.x <= 2) { //Platform 2ye gelene kadar sağa gidecek şekilde x değeri hareket ettirilir.
-					kirmiziPlatform2.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
+					kirmiziPlatform2.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.x <= -3.9f){ //Platform -3.9a geri gelene kadar sağa gidecek şekilde x değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time ex sağa hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time ex sağa hareket ettir.
 				}
 				if(kirmiziPlatform2.transform.localPosition.x >= 1.3f){ //Platform 1.3e geri gelene kadar sola gidecek şekilde x değeri hareket ettirilir.
-					kirmiziPlatform2.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time ex sola hareket ettir.
+					kirmiziPlatform2.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time ex sola hareket ettir.
 				}
 			}
 		}
@@ -211,13 +211,13 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y >= -2f) { //Platform -2ye gelene kadar aşağı inecek şekilde y değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex aşağı hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.down * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex aşağı hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y <= 1f){ //Platform 1e geri gelene kadar yukarı çıkacak şekilde y değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time ex yukarı hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.up * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time ex yukarı hareket ettir.
 				}
 			}
 		}
@@ -226,13 +226,13 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y <= 6.85f) { //Platformun y değeri 6.85e gelene kadar platform hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y >= 4.88f){ //Platformun y değeri 4.88e geri gelene kadar platform hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time ex sola hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time ex sola hareket ettir.
 				}
 			}
 		}
@@ -241,19 +241,19 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y <= 2.35f) { //Platformun y değeri 2.35e gelene kadar platform hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sağa hareket ettir.
 				}
 				if(kirmiziPlatform2.transform.localPosition.y >= -0.22f) { //Platformun y değeri -0.22ye gelene kadar platform hareket ettirilir.
-					kirmiziPlatform2.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time ex sola hareket ettir.
+					kirmiziPlatform2.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time ex sola hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.y >= 0.72f){ //Platformun y değeri 0.72ye geri gelene kadar platform hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
 				}
 				if(kirmiziPlatform2.transform.localPosition.y <= 1.5f){ //Platformun y değeri 1.5e geri gelene kadar platform hareket ettirilir.
-					kirmiziPlatform2.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time ex sağa hareket ettir.
+					kirmiziPlatform2.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time ex sağa hareket ettir.
 				}
 			}
 		}
@@ -262,13 +262,13 @@ public class kirmiziButtonScript : MonoBehaviour {
 				_animator.Play (Animator.StringToHash("kirmiziButton1")); //Butona basıldığı zaman kirmiziButton1 animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.x <= 0.65f) { //Platform 0.65e gelene kadar sağa gidecek şekilde x değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time ex sağa hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.right * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time ex sağa hareket ettir.
 				}
 			} else { //Eğer butona basılmamışsa
 				_animator.Play (Animator.StringToHash("kirmiziButton")); //Butona basılmadığı zaman kirmiziButton animasyonu çalıştırılıyor.
 				
 				if(kirmiziPlatform.transform.localPosition.x >= -1.35f){ //Platform -1.35e geri gelene kadar sola gidecek şekilde x değeri hareket ettirilir.
-					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.fixedDeltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
+					kirmiziPlatform.transform.Translate(Vector3.left * platformSlideSpeed * Time.deltaTime); //Platformu, Velocity*Time kadar ex sola hareket ettir.
 				}
 			}
 		}
