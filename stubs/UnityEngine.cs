@@ -403,7 +403,7 @@ namespace UnityEngine
 		public static void Frame ()
 		{
 			frame++;
-			time += Step * Time.timeScale;
+			time += Time.deltaTime;
 			foreach (var b in Behaviours ().Where (b => started.Add (b)))
 				Send (b, "Start");
 			while (fixedTime + Step <= time + Epsilon) {
@@ -417,7 +417,7 @@ namespace UnityEngine
 			foreach (var c in routines.ToList ())
 				if (routines.Contains (c) && frame >= c.resumeFrame && time >= c.resumeAt - Epsilon)
 					Resume (c);
-			LeanTween.Advance (Step * Time.timeScale, Step);
+			LeanTween.Advance (Time.deltaTime, Step);
 			foreach (var o in doomed.ToList ())
 				Remove (o);
 			doomed.Clear ();
