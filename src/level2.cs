@@ -7,13 +7,13 @@ public class buttonScript : MonoBehaviour {
 	public static GameObject yesilPlatform2;
 	public static GameObject yesilPlatform3;
 	public static GameObject yesilPlatform4;
-	public static bool yesikButonaBasildi;
+	public static bool yesilButonaBasildi;
 	Animator _animator;
 	
 	float platformSlideSpeed = 4;
 	// Use this for initialization
 	void Start () {
-		yesikButonaBasildi = false;
+		yesilButonaBasildi = false;
 		_animator = GetComponent<Animator> ();
 		if (Application.loadedLevelName == "level2" || Application.loadedLevelName == "level4" || Application.loadedLevelName == "level5"|| Application.loadedLevelName == "level6"||Application.loadedLevelName == "level8"||Application.loadedLevelName == "level_13"||Application.loadedLevelName == "level_18")
 		{
@@ -46,7 +46,7 @@ public class buttonScript : MonoBehaviour {
 	
 	void Update () {
 		if (Application.loadedLevelName == "level2") {
-						if (yesikButonaBasildi == true) {
+						if (yesilButonaBasildi == true) {
 								_animator.Play (Animator.StringToHash ("yesilButton2"));
 								if (yesilPlatform.transform.localPosition.x <= -1.55f) {
 										yesilPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
@@ -60,7 +60,7 @@ public class buttonScript : MonoBehaviour {
 						}
 		}
 		if (Application.loadedLevelName == "level3") {
-						if (yesikButonaBasildi == true) {
+						if (yesilButonaBasildi == true) {
 								_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform1.transform.localPosition.y >= -4.75f) {
 					yesilPlatform1.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
@@ -80,7 +80,7 @@ public class buttonScript : MonoBehaviour {
 						}
 				}
 		if (Application.loadedLevelName == "level4") {
-						if (yesikButonaBasildi == true) {
+						if (yesilButonaBasildi == true) {
 								_animator.Play (Animator.StringToHash ("yesilButton2"));
 								if (yesilPlatform.transform.localPosition.x <= 9) {
 										yesilPlatform.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
@@ -94,7 +94,7 @@ public class buttonScript : MonoBehaviour {
 						}
 				}
 		if (Application.loadedLevelName == "level5") {
-						if (yesikButonaBasildi == true) {
+						if (yesilButonaBasildi == true) {
 								_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform.transform.localPosition.x >= -3.65f) {
 						yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
@@ -107,7 +107,7 @@ public class buttonScript : MonoBehaviour {
 						}
 				}
 		if (Application.loadedLevelName == "level6") {
-			if (yesikButonaBasildi == true) {
+			if (yesilButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform.transform.localPosition.y >= -5.35f) {
 					yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
@@ -121,7 +121,7 @@ public class buttonScript : MonoBehaviour {
 		}
 
 		if (Application.loadedLevelName == "level7") {
-			if (yesikButonaBasildi == true) {
+			if (yesilButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform1.transform.localPosition.x >= -7.15f) {
 					yesilPlatform1.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
@@ -152,7 +152,7 @@ public class buttonScript : MonoBehaviour {
 			}
 		}
 		if (Application.loadedLevelName == "level8") {
-			if (yesikButonaBasildi == true) {
+			if (yesilButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform.transform.localPosition.y >= -4.15f) {
 					yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
@@ -165,7 +165,7 @@ public class buttonScript : MonoBehaviour {
 			}
 		}
 		if (Application.loadedLevelName == "level_13") {
-			if (yesikButonaBasildi == true) {
+			if (yesilButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform.transform.localPosition.x >= -3f ) {
 					yesilPlatform.transform.Translate (Vector3.left * platformSlideSpeed * Time.deltaTime);
@@ -178,7 +178,7 @@ public class buttonScript : MonoBehaviour {
 			}
 		}
 		if (Application.loadedLevelName == "level_14") {
-			if (yesikButonaBasildi == true) {
+			if (yesilButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform1.transform.localPosition.x <= -0.5f ) {
 					yesilPlatform1.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
@@ -203,7 +203,7 @@ public class buttonScript : MonoBehaviour {
 			}
 		}
 		if (Application.loadedLevelName == "level_15") {
-			if (yesikButonaBasildi == true) {
+			if (yesilButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform1.transform.localPosition.y >= -3.7f ) {
 					yesilPlatform1.transform.Translate (Vector3.down * platformSlideSpeed * Time.deltaTime);
@@ -222,7 +222,7 @@ public class buttonScript : MonoBehaviour {
 			}
 		}
 		if (Application.loadedLevelName == "level_16") {
-			if (yesikButonaBasildi == true) {
+			if (yesilButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform1.transform.localPosition.y <= 1.07f ) {
 					yesilPlatform1.transform.Translate (Vector3.right * platformSlideSpeed * Time.deltaTime);
@@ -241,7 +241,7 @@ public class buttonScript : MonoBehaviour {
 			}
 		}
 		if (Application.loadedLevelName == "level_18") {
-			if (yesikButonaBasildi == true) {
+			if (yesilButonaBasildi == true) {
 				_animator.Play (Animator.StringToHash ("yesilButton2"));
 				if (yesilPlatform.transform.localPosition.y >= -1f ) {
 					yesilPlatform.transform.Translate (Vector3.down * platformSlideSpeed * Time.deltaTime);
@@ -260,14 +260,14 @@ public class buttonScript : MonoBehaviour {
 		if (other.gameObject.tag == ("Player1") || other.gameObject.tag == ("Player2") || (other.gameObject.tag == ("tahtaKutu") && gameObject.tag == "yesilButton"))
 		{
 			GameObject.Find("butonSesi").GetComponent<butonSesiScript>().butonSesiCal();			
-			yesikButonaBasildi = true; 
+			yesilButonaBasildi = true; 
 		}
 	}
 	void OnTriggerStay2D(Collider2D other)
 	{
 		if (other.gameObject.tag == ("Player1") || other.gameObject.tag == ("Player2") || (other.gameObject.tag == ("tahtaKutu") && gameObject.tag == "yesilButton"))
 		{
-			yesikButonaBasildi = true;
+			yesilButonaBasildi = true;
 		}
 	}
 	void OnTriggerExit2D(Collider2D other)
@@ -275,7 +275,7 @@ public class buttonScript : MonoBehaviour {
 		if (other.gameObject.tag == ("Player1") || other.gameObject.tag == ("Player2") || (other.gameObject.tag == ("tahtaKutu") && gameObject.tag == "yesilButton"))
 		{
 			GameObject.Find("butonSesi").GetComponent<butonSesiScript>().butonBirakmaSesiCal();
-			yesikButonaBasildi = false; 
+			yesilButonaBasildi = false; 
 		}
 	}
 }
