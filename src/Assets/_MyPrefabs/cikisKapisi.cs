@@ -611,7 +611,7 @@ public class cikisKapisi : MonoBehaviour
 		if (muzik != null) {
 			Destroy (muzik);
 		} else {
-			GameObject muzikObasi = Instantiate (oyunicimuzikObject, new Vector3 (0, 0, 0), transform.rotation) as GameObject;
+			Instantiate (oyunicimuzikObject, Vector3.zero, transform.rotation);
 		}
 	}
 
@@ -637,7 +637,7 @@ public class cikisKapisi : MonoBehaviour
 
 
 			if (GameObject.Find ("oyuniciMuzik(Clone)") == null) {
-				GameObject muzikObasi = Instantiate (oyunicimuzikObject, new Vector3 (0, 0, 0), transform.rotation) as GameObject;
+				Instantiate (oyunicimuzikObject, Vector3.zero, transform.rotation);
 
 			}
 

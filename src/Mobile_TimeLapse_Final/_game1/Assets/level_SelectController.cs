@@ -362,7 +362,7 @@ public class levelSelectController : MonoBehaviour {
 			GameObject.Find("MainCamera").GetComponent<AudioListener>().enabled = true;
 			if (GameObject.Find("mainMenuMusic(Clone)") == null ){
 				
-				GameObject spawnObject = Instantiate(muzikObject, new Vector3(0,0,0), transform.rotation) as GameObject;		}
+				Instantiate(muzikObject, Vector3.zero, transform.rotation);		}
 		}
 
 	}

@@ -46,7 +46,7 @@ public class mainMenu : MonoBehaviour {
 			
 			if (GameObject.Find("mainMenuMusic(Clone)") == null ){
 			
-			GameObject spawnObject = Instantiate(muzikObject, new Vector3(0,0,0), transform.rotation) as GameObject;		}
+			Instantiate(muzikObject, Vector3.zero, transform.rotation);		}
 		}
 
 	}
@@ -137,7 +137,7 @@ public class mainMenu : MonoBehaviour {
 			
 			if (GameObject.Find("mainMenuMusic(Clone)") == null ){
 				
-				GameObject spawnObject = Instantiate(muzikObject, new Vector3(0,0,0), transform.rotation) as GameObject;		}
+				Instantiate(muzikObject, Vector3.zero, transform.rotation);		}
 			PlayerPrefs.SetInt("sesINT",ses);
 
 
